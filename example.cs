@@ -2,20 +2,20 @@
 using Pathfinding;
 using UnityEngine;
 
-// Plays the editor: a scene loads, scripts recompile, the scene is saved and reloaded.
+// Plays the editor: load a scene, recompile, save and reload.
 var host = new GameObject();
 var astar = host.AddComponent<AstarPath>();
 var serializer = host.AddComponent<AIPathSerializer>();
-var agent = new GameObject();
-agent.AddComponent<Seeker>();
-var ai = agent.AddComponent<AIBase>();
+host.AddComponent<Seeker>();
+var ai = host.AddComponent<AIBase>();
 serializer.OnEnable();
-astar.data.graphs = args.Length > 0 ? args[0] : "grid graph";
+astar.data.graphs = args.FirstOrDefault() ?? "grid graph";
 ai.waitingForPath = true;
+serializer = new AIPathSerializer { gameObject = host, recompiled = serializer.recompiled };
 serializer.OnEnable();
-System.Console.WriteLine($"active: {(bool)AstarPath.active}, seeker: {(bool)ai.seeker}, waiting: {ai.waitingForPath}");
+Console.WriteLine($"seeker: {(bool)ai.seeker}, waiting: {ai.waitingForPath}");
 ISerializationCallbackReceiver receiver = serializer;
 receiver.OnBeforeSerialize();
 astar.data.graphs = null;
 receiver.OnAfterDeserialize();
-System.Console.WriteLine($"graphs: {astar.data.graphs}");
+Console.WriteLine($"graphs: {astar.data.graphs}");

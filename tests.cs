@@ -12,13 +12,14 @@ public class AIPathSerializerTests
         var host = new GameObject();
         var astar = host.AddComponent<AstarPath>();
         var serializer = host.AddComponent<AIPathSerializer>();
-        var agent = new GameObject();
-        var seeker = agent.AddComponent<Seeker>();
-        var ai = agent.AddComponent<AIBase>();
+        var seeker = host.AddComponent<Seeker>();
+        var ai = host.AddComponent<AIBase>();
         ai.waitingForPath = true;
         serializer.OnEnable();
-        Assert.NotSame(astar, AstarPath.active);
         serializer.OnEnable();
+        Assert.NotSame(astar, AstarPath.active);
+        var reloaded = new AIPathSerializer { gameObject = host, recompiled = serializer.recompiled };
+        reloaded.OnEnable();
         Assert.Same(astar, seeker.astar);
         Assert.Same(seeker, ai.seeker);
         Assert.False(ai.waitingForPath);
@@ -28,9 +29,8 @@ public class AIPathSerializerTests
     public void FirstGraphSnapshotIsRestored()
     {
         AstarPath.active = null;
-        var host = new GameObject();
-        var astar = host.AddComponent<AstarPath>();
-        ISerializationCallbackReceiver serializer = host.AddComponent<AIPathSerializer>();
+        var astar = new AstarPath();
+        ISerializationCallbackReceiver serializer = new AIPathSerializer();
         serializer.OnBeforeSerialize();
         AstarPath.active = astar;
         astar.data.graphs = "first";

@@ -9,14 +9,16 @@ public class AIPathSerializer : MonoBehaviour, ISerializationCallbackReceiver
 
     /// <summary>
     /// Public, so Unity keeps it across reloads. The first OnEnable only sets it, and every later
-    /// OnEnable runs the re-initialisation.
+    /// OnEnable after a reload runs the re-initialisation.
     /// </summary>
     public bool recompiled;
+
+    [System.NonSerialized] private bool enabledSinceReload;
 
     /// <summary>Re-initialises the pathfinding components when enabled again after a recompilation.</summary>
     public void OnEnable()
     {
-        if (recompiled)
+        if (recompiled && !enabledSinceReload)
         {
             //Get the AstarPath single instance.
             AstarPath ap = GetComponent<AstarPath>();
@@ -43,7 +45,7 @@ public class AIPathSerializer : MonoBehaviour, ISerializationCallbackReceiver
             }
         }
 
-        recompiled = true;
+        recompiled = enabledSinceReload = true;
     }
 
     void ISerializationCallbackReceiver.OnBeforeSerialize()

@@ -1,4 +1,4 @@
-// Plain stand-in for the pathfinding library: only what AIPathSerializer calls, with the state it sets up.
+// Plain stand-in for the pathfinding library: only what AIPathSerializer calls.
 using System.Text;
 using UnityEngine;
 namespace Pathfinding;

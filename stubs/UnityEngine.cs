@@ -1,6 +1,4 @@
-// Plain stand-in for the Unity engine: only what AIPathSerializer calls, and a scene to lay out.
-using System.Collections.Generic;
-using System.Linq;
+// Plain stand-in for the Unity engine: only what AIPathSerializer calls.
 namespace UnityEngine;
 public interface ISerializationCallbackReceiver
 {
